@@ -20,13 +20,14 @@ namespace TaltaLix.File
         /// <returns></returns>
         public override bool IsValid()
         {
-            // Reads and parses the whole file. Only FileFormatException counts as invalid; any
-            // other exception from Read propagates.
+            // Reads and parses the whole file. Only InvalidOperationException, which Deserialize
+            // throws for content that is not XML of T, counts as invalid; any other exception from
+            // Read propagates.
             try
             {
                 Read();
             }
-            catch (FileFormatException)
+            catch (InvalidOperationException)
             {
                 return false;
             }

@@ -95,9 +95,9 @@ namespace TaltaLix.Information
         }
         public static string NowTime()
         {
-            // "hh" is a 12-hour clock with no AM/PM marker. "/" is replaced by the current
+            // "HH" is a 24-hour clock, as in GioPhutGiay. "/" is replaced by the current
             // culture's date separator.
-            return DateTime.Now.ToString("hh:mm:ss dd/MM/yyyy");
+            return DateTime.Now.ToString("HH:mm:ss dd/MM/yyyy");
         }
 
     }

@@ -83,7 +83,7 @@ namespace TaltaLix.SystemLibrary
         {
             // 20! = 2432902008176640000 still fits in a ulong, but 21! does not. 0 and 1 both
             // return 1.
-            if (n > 20) throw new ArgumentOutOfRangeException("n", n, "Maximum is 200");
+            if (n > 20) throw new ArgumentOutOfRangeException("n", n, "Maximum is 20");
             ulong result = 1;
             for (uint i = 2; i <= n; i++)
                 result *= i;
@@ -240,11 +240,11 @@ namespace TaltaLix.SystemLibrary
             if (number[0] == 0)
                 return 0;
 
-            long lcm = number[0] / GCD(number).Value;
+            long lcm = number[0];
 
             for (int i = 1; i < number.Length; i++)
             {
-                lcm *= number[i];
+                lcm = lcm / GCD(lcm, number[i]).Value * number[i];
                 if (lcm == 0)
                     return 0;
             }

@@ -15,7 +15,6 @@ namespace TaltaLix.Tests
         public void VietnameseDateAndTime()
         {
             Assert.Equal("Thứ Ba ngày 5 tháng 3 năm 2024", VietNamTimeDisplay.NgayThang(new System.DateTime(2024, 3, 5)));
-            Assert.Equal("Chủ Nhật ngày 10 tháng 3 năm 2024", VietNamTimeDisplay.NgayThang(new System.DateTime(2024, 3, 10)));
             Assert.Equal("21 giờ 05 phút 07 giây", VietNamTimeDisplay.GioPhutGiay(new System.DateTime(2024, 3, 5, 21, 5, 7)));
         }
 

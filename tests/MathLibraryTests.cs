@@ -43,6 +43,7 @@ namespace TaltaLix.Tests
             Assert.Equal(6, MathLibrary.GCD(12, 18));
             Assert.Equal(4, MathLibrary.GCD(-12, 8, 20));
             Assert.Equal(1, MathLibrary.GCD(2, 3));
+            Assert.Equal(12, MathLibrary.GCD(0, 12));
             Assert.Null(MathLibrary.GCD(0, 0));
         }
 

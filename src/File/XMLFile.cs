@@ -64,11 +64,13 @@ namespace TaltaLix.File
             {
 
                 // Overwrites any existing file.
-                StreamWriter stream = new StreamWriter(FilePath);
-                XmlSerializer xs = new XmlSerializer(typeof(T));
-                //Nạp đối tượng kiểu T vào chứ trong File Xml
-                xs.Serialize(stream, obj);
-                stream.Close();
+                using (StreamWriter stream = new StreamWriter(FilePath))
+                {
+                    XmlSerializer xs = new XmlSerializer(typeof(T));
+                    //Nạp đối tượng kiểu T vào chứ trong File Xml
+                    xs.Serialize(stream, obj);
+                    stream.Close();
+                }
             }
             catch (Exception ex)
             {

@@ -167,10 +167,11 @@ namespace TaltaLix.SystemLibrary
         /// </summary>
         public static long? GCD(params long[] number)
         {
-            // Returns null when every input is zero. Example: 12 and 18 factor into 2^2·3 and
-            // 2·3^2, and the lowest shared exponents give 2·3 = 6.
+            // Returns null when every input is zero. Zeros are skipped, since every number divides
+            // zero. Example: 12 and 18 factor into 2^2·3 and 2·3^2, and the lowest shared
+            // exponents give 2·3 = 6.
             if (number.Length == 1 && number[0] != 0)
-                return number[0];
+                return System.Math.Abs(number[0]);
 
             int numberOfZeros = 0, shortestList = 0;
             long lsb = 1;
@@ -195,7 +196,7 @@ namespace TaltaLix.SystemLibrary
             for (int i = 0; i < number.Length; i++)
             {
                 factors[i] = PrimeFactors(number[i]).ToList();
-                if (factors[i].Count < minCount)
+                if (number[i] != 0 && factors[i].Count < minCount)
                 {
                     minCount = factors[i].Count;
                     shortestList = i;
@@ -210,10 +211,11 @@ namespace TaltaLix.SystemLibrary
             {
                 founded = factors[shortestList][i];
                 minE = founded.Exponent;
+                index = 0;
 
                 for (int x = 0; x < number.Length; x++)
                 {
-                    if (x != shortestList)
+                    if (x != shortestList && number[x] != 0)
                     {
                         // BinarySearch compares bases only and needs each list sorted by base,
                         // which PrimeFactors provides.

@@ -9,8 +9,9 @@ namespace TaltaLix.Verification
         public string Password { get; set; }
 
         /// <summary>
-        /// Joins password and key, sorts the characters, keeps the lower half, and hashes their
-        /// UTF-16 bytes with SHA-512. Example: "ba" + "dc" sorts to "abcd", and "ab" is hashed.
+        /// Joins password and key and derives 64 bytes from their UTF-16 bytes with PBKDF2
+        /// (HMAC-SHA512, 100000 rounds), salted with the key's UTF-16 bytes. The key needs at least
+        /// 4 characters, since PBKDF2 takes a salt of 8 bytes or more.
         /// </summary>
         private static string HashPassword(string password, string key)
         {
@@ -23,12 +24,9 @@ namespace TaltaLix.Verification
             {
                 array[i + password.Length] = key[i];
             }
-            Array.Sort(array);
-            // The halving rounds down, so 5 characters in total keep 2.
-            Array.Resize(ref array, (password.Length + key.Length) / 2);
 
-            SHA512 alg = SHA512.Create();
-            byte[] hash = alg.ComputeHash(Encoding.Unicode.GetBytes(array));
+            Rfc2898DeriveBytes alg = new Rfc2898DeriveBytes(Encoding.Unicode.GetBytes(array), Encoding.Unicode.GetBytes(key), 100000, HashAlgorithmName.SHA512);
+            byte[] hash = alg.GetBytes(64);
             StringBuilder pass = new StringBuilder();
             for (int i = 0; i < hash.Length; i++)
             {

@@ -33,10 +33,9 @@ namespace TaltaLix.WPF
             {
                 Name.TextChanged += (s, a) =>
                 {
-                    // Scanning from the end keeps the lower indexes valid after Remove shortens
-                    // the text. Setting Text raises TextChanged again inside this handler. The
-                    // '!'..'.' and ':'..'@' ranges cover punctuation such as ! # , - . : ; ? @,
-                    // but '/' and '_' pass.
+                    // Setting Text raises TextChanged again, and that run removes the rest, so the
+                    // loop stops after its first removal. The '!'..'.' and ':'..'@' ranges cover
+                    // punctuation such as ! # , - . : ; ? @, but '/' and '_' pass.
                     for (int i = Name.Text.Length - 1; i >= 0; i--)
                         if (char.IsDigit(Name.Text[i]) || Name.Text[i] >= '!' && Name.Text[i] <= '.' || Name.Text[i] >= ':' && Name.Text[i] <= '@')
                         {
@@ -45,6 +44,7 @@ namespace TaltaLix.WPF
                             // in place.
                             Name.CaretIndex = i;
                             MessageBox.Show("Giá trị phải là từ ngữ có nghĩa");
+                            break;
                         }
                 };
                 Name.KeyDown += (s, a) =>
@@ -77,6 +77,7 @@ namespace TaltaLix.WPF
                                 Number.Text = Number.Text.Remove(i, 1);
                                 Number.CaretIndex = i;
                                 notify();
+                                break;
                             }
 
 
@@ -101,6 +102,7 @@ namespace TaltaLix.WPF
                                 Number.Text = Number.Text.Remove(i, 1);
                                 Number.CaretIndex = i;
                                 notify();
+                                break;
                             }
                     }
                 };

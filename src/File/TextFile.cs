@@ -15,12 +15,12 @@ namespace TaltaLix.File
             try
             {
                 string[] Content;
-                string[] trim = new string[] { "\n" };
+                string[] separators = new string[] { "\n" };
                 using (StreamReader stream = new StreamReader(FilePath))
                 {
                     // Splits on '\n' only. The '\r' left by Windows line endings is removed by the
                     // Trim below, and blank or space-only lines are dropped.
-                    Content = stream.ReadToEnd().Split(trim, StringSplitOptions.RemoveEmptyEntries);
+                    Content = stream.ReadToEnd().Split(separators, StringSplitOptions.RemoveEmptyEntries);
                     stream.Close();
                 }
                 List<string> list = new List<string>();

@@ -89,9 +89,9 @@ namespace TaltaLix.SystemLibrary
                 BitmapImage bitmap = new BitmapImage();
                 // The stream is left open. With the default cache option, the image may still read
                 // from it after EndInit.
-                MemoryStream msbm = new MemoryStream(imageBytes);
+                MemoryStream memoryStream = new MemoryStream(imageBytes);
                 bitmap.BeginInit();
-                bitmap.StreamSource = msbm;
+                bitmap.StreamSource = memoryStream;
                 bitmap.EndInit();
 
                 image.Source = bitmap;
@@ -114,9 +114,9 @@ namespace TaltaLix.SystemLibrary
                 // Convert Base64 String to byte[]
                 byte[] imageBytes = Convert.FromBase64String(base64String);
                 BitmapImage bitmap = new BitmapImage();
-                MemoryStream msbm = new MemoryStream(imageBytes);
+                MemoryStream memoryStream = new MemoryStream(imageBytes);
                 bitmap.BeginInit();
-                bitmap.StreamSource = msbm;
+                bitmap.StreamSource = memoryStream;
                 bitmap.EndInit();
                 return bitmap;
             }

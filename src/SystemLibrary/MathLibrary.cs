@@ -68,10 +68,10 @@ namespace TaltaLix.SystemLibrary
             // Each term is divided by the count before it is added, e.g. {1,2,3} gives 1/3 + 2/3 +
             // 3/3 = 2. An empty array returns 0.
             double average = 0;
-            var cout = number.Length;
-            for (uint i = 0; i < cout; i++)
+            var count = number.Length;
+            for (uint i = 0; i < count; i++)
             {
-                average += number[i] / cout;
+                average += number[i] / count;
             }
             return average;
         }
@@ -174,7 +174,7 @@ namespace TaltaLix.SystemLibrary
                 return System.Math.Abs(number[0]);
 
             int numberOfZeros = 0, shortestList = 0;
-            long lsb = 1;
+            long gcd = 1;
 
             for (int i = 0; i < number.Length; i++)
             {
@@ -205,12 +205,12 @@ namespace TaltaLix.SystemLibrary
 
             double minE;
             int index = -1;
-            Math.Power founded;
+            Math.Power found;
 
             for (int i = 0; i < minCount; i++)
             {
-                founded = factors[shortestList][i];
-                minE = founded.Exponent;
+                found = factors[shortestList][i];
+                minE = found.Exponent;
                 index = 0;
 
                 for (int x = 0; x < number.Length; x++)
@@ -219,7 +219,7 @@ namespace TaltaLix.SystemLibrary
                     {
                         // BinarySearch compares bases only and needs each list sorted by base,
                         // which PrimeFactors provides.
-                        index = factors[x].BinarySearch(founded, new Math.BaseComparePower());
+                        index = factors[x].BinarySearch(found, new Math.BaseComparePower());
                         if (index < 0)
                             break;
                         if (factors[x][index].Exponent < minE)
@@ -228,10 +228,10 @@ namespace TaltaLix.SystemLibrary
                 }
 
                 if (index >= 0)
-                    lsb *= (long)System.Math.Pow(founded.Base, minE);
+                    gcd *= (long)System.Math.Pow(found.Base, minE);
             }
 
-            return lsb;
+            return gcd;
         }
         /// <summary>
         /// Tính bội số chung nhỏ nhất

@@ -67,8 +67,7 @@ namespace TaltaLix.SystemLibrary
                 // Reads the whole file into memory. The Base64 text is 4/3 of the byte count,
                 // rounded up to a multiple of 4, e.g. 3 bytes become 4 characters.
                 Byte[] imageArray = System.IO.File.ReadAllBytes(imgPath);
-                string base64ImageRepresentation = Convert.ToBase64String(imageArray);
-                return base64ImageRepresentation;
+                return Convert.ToBase64String(imageArray);
             }
             catch (Exception ex)
             {

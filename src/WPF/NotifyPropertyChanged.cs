@@ -8,10 +8,9 @@ namespace TaltaLix.WPF
         public event PropertyChangedEventHandler PropertyChanged;
         protected virtual void OnPropertyChanged([CallerMemberName] string propertyName = null)
         {
-            // Copying the handler to a local means an unsubscribe between the null check and the
-            // call cannot leave it null. CallerMemberName fills in the calling property's name.
-            PropertyChangedEventHandler handler = PropertyChanged;
-            handler?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+            // The ?. reads PropertyChanged once, so an unsubscribe after the null check cannot
+            // leave it null. CallerMemberName fills in the calling property's name.
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
         }
     }
 }

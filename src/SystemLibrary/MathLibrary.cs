@@ -204,7 +204,7 @@ namespace TaltaLix.SystemLibrary
             }
 
             double minE;
-            int index = -1;
+            int index;
             Math.Power found;
 
             for (int i = 0; i < minCount; i++)
